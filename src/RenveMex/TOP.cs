@@ -247,10 +247,9 @@ namespace RenveMex
                         }
                     }
                 }
-                // The copy runs only while fewer than 7 bytes are held, so a frame that starts
-                // with 2 stops after 7 bytes even though it checks for 19; the remaining bytes are
-                // never read into response.
-                if (0 < response_pointer && response_pointer < 7)
+                // The copy runs until the frame is complete: 19 bytes for a frame that starts
+                // with 2, 7 bytes for any other.
+                if (0 < response_pointer && response_pointer < (response[0] == 2 ? 19 : 7))
                 {
                     for (; i < len; i++)
                     {
@@ -320,7 +319,7 @@ namespace RenveMex
         /// レスポンス受信
         /// </summary>
         /// <returns></returns>
-        private byte recieve_anser()
+        internal byte recieve_anser()
         {
             // Polls up to 10 times at 50 ms, about half a second, pumping messages so that UI
             // events keep being handled; returns 0 when no ACK or NAK came in time.
@@ -340,7 +339,7 @@ namespace RenveMex
         /// レスポンスデータ
         /// </summary>
         /// <returns></returns>
-        private byte[] recieve_response()
+        internal byte[] recieve_response()
         {
             // Waits up to 20 polls of 50 ms, about one second, for at least 7 bytes; the buffer is
             // returned whether or not the frame is complete, so callers must not rely on it being
@@ -517,10 +516,10 @@ namespace RenveMex
             Screen screen0 = Screen.FromControl(F);
             Screen[] displays = Screen.AllScreens;
             string str = screen0.DeviceName;
-            // Only the first 12 characters of the device name are compared; a name shorter than 12
-            // characters would make Substring throw. If no screen matches, the count of screens is
+            // Only the first 12 characters of the device name are compared (all of a shorter name,
+            // such as Mono's "Display 0"). If no screen matches, the count of screens is
             // returned, which MoveToScreen treats as out of range.
-            str = str.Substring(0, 12);
+            str = str.Substring(0, Math.Min(12, str.Length));
             for (no = 0; no < displays.Length; no++)
             {
                 if (displays[no].DeviceName.StartsWith(str)) break;
