@@ -139,9 +139,9 @@ namespace MTVtool {
 		public static double Gaussian(Point p1, Point p2, double r) {
 			double x = (p1.X - p2.X);
 			double y = (p1.Y - p2.Y);
-			// Setting r to double.MinValue (the most negative double) makes the exponent positive
-			// for any nonzero distance.
-			if (r == 0) r = double.MinValue;
+			// A zero r is replaced by double.Epsilon, the smallest positive double, so the value is 1
+			// at the point and 0 at any other distance.
+			if (r == 0) r = double.Epsilon;
 			return Math.Exp(-(x * x + y * y) / r);
 		}
 

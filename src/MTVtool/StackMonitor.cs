@@ -853,10 +853,10 @@ namespace MTVtool
                     matrix[i] = stackmat[i] * b;
                 }
                 // The one-pixel border is not filtered and keeps the values the bitmap was created
-                // with.
+                // with; each row's output starts at pixel 1, as the loop does.
                 for (y = 1; y < bmsc.Height - 1; y++)
                 {
-                    p = bmsc.Stride * y;
+                    p = bmsc.Stride * y + pos3;
                     for (xx = 1; xx < bmsc.Width - 1; xx++)
                     {
                         val[0] = val[1] = val[2] = 0;
