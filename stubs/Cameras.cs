@@ -15,7 +15,10 @@ namespace System.IO.Ports
         DateTime last;
         /// <summary>Until this time the camera takes no operation (S85 after an EEPROM save).</summary>
         protected DateTime busy;
+        /// <summary>Switched off: the next bytes switch it on with its power-on settings.</summary>
+        public bool off;
 
+        protected abstract void power_on();
         protected abstract bool opens(byte b);
         protected abstract int length(byte lead);
         protected abstract byte[] answer(byte[] frame);
@@ -25,6 +28,8 @@ namespace System.IO.Ports
             List<byte> reply = new List<byte>();
             lock (this)
             {
+                if (off) power_on();
+                off = false;
                 if ((DateTime.Now - last).TotalMilliseconds > 100) frame.Clear();
                 last = DateTime.Now;
                 foreach (byte b in data)
@@ -77,6 +82,7 @@ namespace System.IO.Ports
             return f;
         }
 
+        protected override void power_on() { now = saved; }
         protected override bool opens(byte b) { return b == 0x02; }
         protected override int length(byte lead) { return 19; }
 
@@ -202,9 +208,22 @@ namespace System.IO.Ports
                                     CMD.MaskC_ONOFF_, CMD.MaskD_ONOFF_, CMD.Priority_ };
             foreach (byte[] t in read1) now[key(t)] = 0;
             foreach (byte[] t in setup2) now[key(t)] = 0;
+            save();
+        }
+
+        void save()
+        {
+            saved = (new Dictionary<int, byte>(now), (byte[])title.Clone(), Array.ConvertAll(mask, m => (byte[])m.Clone()));
         }
 
         static int key(byte[] f) { return f[0] << 8 | f[1]; }
+
+        protected override void power_on()
+        {
+            now = new Dictionary<int, byte>(saved.Item1);
+            title = (byte[])saved.Item2.Clone();
+            mask = Array.ConvertAll(saved.Item3, m => (byte[])m.Clone());
+        }
 
         protected override bool opens(byte b)
         {
@@ -222,7 +241,7 @@ namespace System.IO.Ports
             {
                 if (k == key(CMD.setup1_all_read1) && f[4] == (byte)S85.Commands.EEPROM_save.Save)
                 {
-                    saved = (new Dictionary<int, byte>(now), (byte[])title.Clone(), Array.ConvertAll(mask, m => (byte[])m.Clone()));
+                    save();
                     busy = DateTime.Now.AddSeconds(6);
                 }
                 r = new byte[19];

@@ -1,9 +1,11 @@
 // Stand-in for System.IO.Ports.SerialPort, compiled into the MTV Setting tool on non-Windows builds
 // only (Mono's port throws on DiscardNull, cannot open a pseudo-terminal and never raises
-// DataReceived). A port exists only when MTV_CAMERAS names it ("COM3:63V5,COM4:S85"); Open attaches
-// that port's camera stand-in (stubs/Cameras.cs). Bytes written go to the camera while the port is
-// still named there (otherwise the cable counts as pulled); its answer arrives after the time the
-// line would take and DataReceived is raised on a pool thread with null event args.
+// DataReceived). A port exists while MTV_CAMERAS names it ("COM3:63V5,COM4:S85"); Open throws
+// IOException for any other. The first Open of a port named with a model attaches a camera stand-in
+// of that model (stubs/Cameras.cs), the port's for the life of the process. A port named with any
+// other word ("COM3:off") stays but its camera is off: it does not answer, and once named with its
+// model again it starts from its power-on settings. The camera's answer arrives in pieces, after the
+// time the line would take, and DataReceived is raised for each on a pool thread with null args.
 using System.Collections.Generic;
 using System.Threading;
 
@@ -47,14 +49,14 @@ namespace System.IO.Ports
         {
             if (IsOpen) throw new InvalidOperationException("The port is already open.");
             string m = model();
+            if (m == null) throw new IOException("The port '" + PortName + "' does not exist.");
             lock (cameras)
             {
-                if (!cameras.TryGetValue(PortName + ":" + m, out camera))
+                if (!cameras.TryGetValue(PortName, out camera))
                 {
                     if (m == "63V5") camera = new M63V5Camera();
                     else if (m == "S85") camera = new S85Camera();
-                    else throw new IOException("The port '" + PortName + "' does not exist.");
-                    cameras[PortName + ":" + m] = camera;
+                    if (camera != null) cameras[PortName] = camera;
                 }
             }
             IsOpen = true;
@@ -74,20 +76,30 @@ namespace System.IO.Ports
         public void Write(byte[] buffer, int offset, int count)
         {
             if (!IsOpen) throw new InvalidOperationException("The port is closed.");
-            if (model() == null) return;
+            if (camera == null) return;
+            string m = model();
+            if (m != "63V5" && m != "S85")
+            {
+                camera.off = true;
+                return;
+            }
             byte[] data = new byte[count];
             Array.Copy(buffer, offset, data, 0, count);
             byte[] reply = camera.receive(data);
             if (reply.Length == 0) return;
-            // 10 bits a byte on the line both ways, plus a few milliseconds for the camera to turn round
-            int delay = 5 + (count + reply.Length) * 10000 / BaudRate;
+            // 10 bits a byte on the line, a few milliseconds for the camera to turn round, and the
+            // answer comes in pieces of up to 8 bytes (the receive FIFO), each raising DataReceived
             ThreadPool.QueueUserWorkItem(delegate
             {
-                Thread.Sleep(delay);
-                if (!IsOpen) return;
-                lock (input) input.AddRange(reply);
-                SerialDataReceivedEventHandler handler = DataReceived;
-                if (handler != null) handler(this, null);
+                Thread.Sleep(5 + count * 10000 / BaudRate);
+                for (int i = 0; i < reply.Length && IsOpen; i += 8)
+                {
+                    int n = Math.Min(8, reply.Length - i);
+                    Thread.Sleep(n * 10000 / BaudRate);
+                    lock (input) input.AddRange(new ArraySegment<byte>(reply, i, n));
+                    SerialDataReceivedEventHandler handler = DataReceived;
+                    if (handler != null) handler(this, null);
+                }
             });
         }
 

@@ -824,12 +824,12 @@ namespace M63V5
                                                                     {
                                                                         // The area grid is only compared and sent when BLC
                                                                         // is ON with the preset OFF.
-                                                                        if (BLC_ON.Checked && !BLC_preset_OFF.Checked)
+                                                                        if (BLC_ON.Checked && BLC_preset_OFF.Checked)
                                                                         {
                                                                             byte[] ba = BLC_AREA();
                                                                             if (((Cbuf.BLC_area_1 != ba[0] || Cbuf.BLC_area_2 != ba[1] ||
                                                                                   Cbuf.BLC_area_3 != ba[2] || Cbuf.BLC_area_4 != ba[3] ||
-                                                                                  Cbuf.BLC_area_5 != ba[4] || Cbuf.BLC_area_6 != ba[5]) && send_BLC_area(ref buffer)))
+                                                                                  Cbuf.BLC_area_5 != ba[4] || Cbuf.BLC_area_6 != ba[5]) && !send_BLC_area(ref buffer)))
                                                                             {
                                                                                 comm_error(buffer, true);
                                                                                 return false;
@@ -837,7 +837,7 @@ namespace M63V5
                                                                         }
                                                                         // The peak level is only compared when PEAK mode is
                                                                         // selected.
-                                                                        if (!BLC_PEAK.Checked || Cbuf.BLC_peak_level == (byte)BLC_level.Value || !send_BLC_level(ref buffer))
+                                                                        if (!BLC_PEAK.Checked || Cbuf.BLC_peak_level == (byte)BLC_level.Value || send_BLC_level(ref buffer))
                                                                         {
                                                                             // TRUE
                                                                             return true;
