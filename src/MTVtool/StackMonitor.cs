@@ -765,6 +765,7 @@ namespace MTVtool
                 if (img.bitmap != null)
                     img.bitmap.Dispose();
             Frames.Clear();
+            no_of_stacks = 0;
         }
 
         /// <summary>
