@@ -55,7 +55,7 @@ public class MTVtoolTests : IDisposable
     {
         Thread t;
         while ((t = Ui.Get<Thread>(s, "Composite")) != null && t.IsAlive) Thread.Sleep(10);
-        Ui.Said();
+        Ui.Do(() => Application.DoEvents());
     }
 
     /// <summary>A black 24-bit frame with the given pixels set to grey level v.</summary>
@@ -248,16 +248,16 @@ public class MTVtoolTests : IDisposable
     [Fact]
     public void GLS_fits_a_quadratic_also_from_points_symmetric_about_zero()
     {
+        // x from -1 to 3, and x from -2 to 2, where the sums of x and x^3 vanish and the first point is dropped
         foreach (int first in new[] { -1, -2 })
         {
-            double[,] d = new double[4 - first, 2];
-            for (int i = 0; i < d.GetLength(0); i++)
+            double[,] d = new double[5, 2];
+            for (int i = 0; i < 5; i++)
             {
                 double x = first + i;
                 d[i, 0] = x;
                 d[i, 1] = 2 * x * x - 3 * x + 5;
             }
-            if (first == -2) for (int i = 0; i < d.GetLength(0); i++) { d[i, 0] = i - 2; d[i, 1] = 2 * (i - 2) * (i - 2) - 3 * (i - 2) + 5; }
             Dai1math.GLS(d, out double a, out double b, out double c);
             Assert.Equal(2, a, 6);
             Assert.Equal(-3, b, 6);

@@ -209,9 +209,10 @@ public class SettingToolTests
         {
             Assert.Equal(4, C<TrackBar>(f, "ALC_level").Value);
             Assert.True(C<RadioButton>(f, "BLC_OFF").Checked);
+            Assert.True(C<RadioButton>(f, "AGC_on").Checked);
         });
         f = Reconnect(top, f, "COM12:63V5");
-        Assert.Equal(4, Ui.Do(() => C<TrackBar>(f, "HIGH_LIGHT_level").Value));
+        Assert.True(Ui.Do(() => C<TrackBar>(f, "HIGH_LIGHT_level").Value == 4 && C<RadioButton>(f, "AGC_on").Checked));
         Assert.Empty(Ui.Said());
 
         // a BLC area that failed to go is sent by SAVE too

@@ -467,13 +467,16 @@ namespace M63V5
             Color CBK = PRESET_button.BackColor;
             PRESET_button.BackColor = NOWworking;
             // After a factory reset the controls still hold the old values. They are reloaded from
-            // the camera when the reset is accepted.
+            // the camera when the reset is accepted, off line as CONNECT does, so that loading them
+            // sends nothing back (a send would also overwrite the reply being read).
             buffer = command_and_response(write_cmd, CMD.EXIT_PRESET);
             if (buffer.Length > 0 && buffer[1] == response_OK)
             {
                 // Gives the camera a short pause after the reset before the first read.
                 Thread.Sleep(250);
+                off_line();
                 buffer = read_all();
+                on_line();
             }
             // comm_error returns quietly when the code is OK, so it is safe to call on both paths.
             comm_error(buffer, true);

@@ -626,6 +626,7 @@ namespace RenveMex
             this.COMsel.Name = "COMsel";
             this.COMsel.Size = new System.Drawing.Size(109, 20);
             this.COMsel.TabIndex = 1;
+            this.COMsel.SelectedIndexChanged += new System.EventHandler(this.COMsel_SelectedIndexChanged);
             // 
             // label1
             // 
