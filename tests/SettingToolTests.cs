@@ -86,7 +86,20 @@ public class SettingToolTests
         Environment.SetEnvironmentVariable("MTV_CAMERAS", cameras);
     }
 
+    /// <summary>
+    /// Switches the camera off (CONNECT then fails to read, which it notices), on again, and
+    /// connects: it starts from its saved settings.
+    /// </summary>
+    static Form PowerCycle(TOP top, Form f, string entry)
+    {
+        Cameras(entry.Split(':')[0] + ":off");
+        f = Reconnect(top, f, entry);
+        Cameras(entry);
+        return Reconnect(top, f, entry);
+    }
+
     const string WriteFailure = "Data Write Failure. Cause Communication Error";
+    const string ReadFailure = "Data Read Failure. Cause Communication Error";
 
     [Fact]
     public void M63V5_connect_reads_all_settings_and_goes_on_line()
@@ -190,11 +203,8 @@ public class SettingToolTests
         Cameras("COM12:63V5");
         Click(C<Button>(f, "SAVE_button"));
         Assert.Empty(Ui.Said());
-        Cameras("COM12:off");
-        f = Reconnect(top, f, "COM12:63V5");
-        Cameras("COM12:63V5");
-        Ui.Said();
-        f = Reconnect(top, f, "COM12:63V5");
+        f = PowerCycle(top, f, "COM12:63V5");
+        Assert.Equal(new[] { ReadFailure }, Ui.Said());
         Ui.Do(() =>
         {
             Assert.Equal(7, C<TrackBar>(f, "ALC_level").Value);
@@ -225,12 +235,9 @@ public class SettingToolTests
         });
         Cameras("COM12:63V5");
         Click(C<Button>(f, "SAVE_button"));
-        Cameras("COM12:off");
-        f = Reconnect(top, f, "COM12:63V5");
-        Cameras("COM12:63V5");
-        f = Reconnect(top, f, "COM12:63V5");
+        f = PowerCycle(top, f, "COM12:63V5");
         Assert.True(Ui.Do(() => C<CheckBox>(f, "BLC_00").Checked));
-        Assert.Equal(new[] { WriteFailure, "Data Read Failure. Cause Communication Error" }, Ui.Said());
+        Assert.Equal(new[] { WriteFailure, ReadFailure }, Ui.Said());
         Ui.Do(() => top.Close());
     }
 
@@ -241,7 +248,7 @@ public class SettingToolTests
         Form f = Connect(top, "COM13:63V5");
         Cameras("COM13:off");
         f = Reconnect(top, f, "COM13:63V5");
-        Assert.Equal(new[] { "Data Read Failure. Cause Communication Error" }, Ui.Said());
+        Assert.Equal(new[] { ReadFailure }, Ui.Said());
         Assert.Equal("FAILURE", State(f));
         Ui.Do(() => top.Close());
     }
@@ -331,12 +338,9 @@ public class SettingToolTests
         Click(C<Button>(f, "SAVE_button"));
         Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(6));
         Ui.Do(() => C<CheckBox>(f, "FLC").Checked = true);
-        Cameras("COM22:off");
-        f = Reconnect(top, f, "COM22:S85");
-        Cameras("COM22:S85");
-        f = Reconnect(top, f, "COM22:S85");
+        f = PowerCycle(top, f, "COM22:S85");
         Assert.True(Ui.Do(() => C<CheckBox>(f, "AGC").Checked && !C<CheckBox>(f, "FLC").Checked));
-        Assert.Equal(new[] { "Data Read Failure. Cause Communication Error" }, Ui.Said());
+        Assert.Equal(new[] { ReadFailure }, Ui.Said());
         Ui.Do(() => top.Close());
     }
 
