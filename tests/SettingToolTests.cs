@@ -254,6 +254,21 @@ public class SettingToolTests
     }
 
     [Fact]
+    public void M63V5_connect_with_no_port_selected_leaves_the_form_usable_and_close_returns_to_TOP()
+    {
+        TOP top = Start("COM16:63V5");
+        Form f = Connect(top, "COM16:63V5");
+        Ui.Do(() => { C<ComboBox>(f, "COMsel").SelectedIndex = -1; C<ComboBox>(f, "COMsel").Text = "COM9"; });
+        Click(C<Button>(f, "CONNECT_button"));
+        Assert.Equal("COM PORT", State(f));
+        Assert.True(Ui.Do(() => C<Button>(f, "END_button").Enabled && C<TabControl>(f, "tabControl1").Enabled));
+        Click(C<Button>(f, "END_button"));
+        Assert.True(Ui.Do(() => top.Visible && f.IsDisposed));
+        Assert.Empty(Ui.Said());
+        Ui.Do(() => top.Close());
+    }
+
+    [Fact]
     public void Close_returns_to_TOP_and_exit_ends_the_program()
     {
         TOP top = Start("COM14:63V5,COM15:S85");

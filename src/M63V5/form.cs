@@ -419,6 +419,8 @@ namespace M63V5
             off_line();
             if (COMsel.SelectedIndex < 0)
             {
+                conrol_buttons.Enabled = true;
+                tabControl1.Enabled = true;
                 return;
             }
             CONNECT_button.BackColor = NOWworking;
