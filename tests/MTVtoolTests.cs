@@ -116,10 +116,14 @@ public class MTVtoolTests : IDisposable
         Assert.Equal(0.0, At(s, 14, 12));
         Ui.Do(() => m.Close());
 
-        s = Monitor(v => { v.Bright_Center = false; v.Double_Size = true; });
+        s = Monitor(v => { v.Bright_Center = true; v.Double_Size = true; });
         Load(s, Frame(40, 30, 90, new Point(10, 10)));
+        Load(s, Frame(40, 30, 90, new Point(14, 12)));
         Assert.Equal(new Size(80, 60), Ui.Do(() => s.stack_buffer_size));
         Assert.Equal(80 * 60 * 3, s.stack_buffer.Length);
+        Assert.Equal(180.0, At(s, 20, 20));
+        Assert.Equal(180.0, At(s, 21, 21));
+        Assert.Equal(0.0, At(s, 24, 22));
     }
 
     [Fact]
@@ -185,6 +189,19 @@ public class MTVtoolTests : IDisposable
         Array.Copy(fits, 2880 + ((30 - 1 - 10) * 40 + 10) * 8, value, 0, 8);
         Array.Reverse(value);
         Assert.Equal(180.0, BitConverter.ToDouble(value, 0));
+        Assert.Empty(Ui.Said());
+    }
+
+    [Fact]
+    public void A_reopened_monitor_has_nothing_to_save_until_it_stacks()
+    {
+        StackMonitor s = Monitor(v => v.Bright_Center = false);
+        Load(s, Frame(40, 30, 90, new Point(10, 10)));
+        Button monitor = Ui.Do(() => Ui.Get<Button>(m, "monitor_button"));
+        Ui.Do(() => Ui.Call(monitor, "OnClick", EventArgs.Empty));
+        Ui.Do(() => Ui.Call(monitor, "OnClick", EventArgs.Empty));
+        s = Ui.Do(() => Ui.Get<StackMonitor>(m, "monitor"));
+        Ui.Do(() => Ui.Call(s, "saveimageToolStripMenuItem_Click", s, EventArgs.Empty));
         Assert.Empty(Ui.Said());
     }
 

@@ -31,8 +31,10 @@ static class Ui
             {
                 foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
                 {
-                    if (f.GetType().Name != "MessageBoxForm") continue;
-                    lock (Messages) Messages.Add((string)Get(f, "msgbox_text"));
+                    // a file dialog is cancelled, and its title kept
+                    string type = f.GetType().Name;
+                    if (type != "MessageBoxForm" && type != "DialogForm") continue;
+                    lock (Messages) Messages.Add(type == "DialogForm" ? f.Text : (string)Get(f, "msgbox_text"));
                     f.Close();
                 }
             };

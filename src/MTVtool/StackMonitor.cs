@@ -169,6 +169,7 @@ namespace MTVtool
             // Stops the worker thread before the buffers it writes to are released below.
             if (Composite != null && Composite.IsAlive) Composite.Abort();
             if (SB != null) SB.Dispose();
+            SB = null;
             stackmat = null;
             clear_Frames();
         }
@@ -592,12 +593,12 @@ namespace MTVtool
                     // sum.
                     for (y = Math.Abs(yl[0]); y < bmsc.Height - Math.Abs(yl[1]) - 1; y++)
                     {
-                        // The offset is added once in doubled coordinates, so alignment in this
-                        // mode is to whole doubled pixels plus the bilinear weights.
-                        int posy = y * 2 + yl[0];
+                        // The offset is applied where the source is read, as at normal size;
+                        // each pixel goes to the 2x2 block of its own destination pixel.
+                        int posy = y * 2;
                         for (xx = Math.Abs(xl[0]); xx < bmsc.Width - Math.Abs(xl[1]) - 1; xx++)
                         {
-                            int posx = xx * 2 + xl[0];
+                            int posx = xx * 2;
                             for (int i = 0; i < 2; i++)
                             {
                                 p = bmsc.Stride * (y + yl[i]);
