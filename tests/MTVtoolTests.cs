@@ -189,6 +189,13 @@ public class MTVtoolTests : IDisposable
         Array.Copy(fits, 2880 + ((30 - 1 - 10) * 40 + 10) * 8, value, 0, 8);
         Array.Reverse(value);
         Assert.Equal(180.0, BitConverter.ToDouble(value, 0));
+
+        // Space saves again, in the folder chosen last
+        string quick = Path.Combine(temp, "quick");
+        Directory.CreateDirectory(quick);
+        Ui.Do(() => Ui.Get<SaveFileDialog>(s, "savefiledia").FileName = Path.Combine(quick, "first.png"));
+        Ui.Do(() => Ui.Call(s, "StackMonitor_KeyDown", s, new KeyEventArgs(Keys.Space)));
+        Assert.Single(Directory.GetFiles(quick, "*.png"));
         Assert.Empty(Ui.Said());
     }
 
@@ -237,14 +244,17 @@ public class MTVtoolTests : IDisposable
     public void Shooting_releases_the_add_in_with_the_exposure_or_says_it_cannot_connect()
     {
         string addins = Application.StartupPath + "/addins";
-        bool made = !Directory.Exists(addins);
+        Assert.False(Directory.Exists(addins));
+        Monitor(v => v.Exposure = 1234);
+        // with no addins folder under the program's folder, the one beside its parent is asked for
+        Ui.Do(() => Ui.Call(Ui.Get<Button>(m, "shoot_button"), "OnClick", EventArgs.Empty));
+        Assert.Equal(new[] { "対象ソフトに接続出来ません。" }, Ui.Said());
+
         Directory.CreateDirectory(addins);
         string addin = Path.Combine(addins, "b_SGR.dll"), log = Path.Combine(addins, "b_SGR.log");
         File.WriteAllText(addin, "");
-        File.Delete(log);
         try
         {
-            Monitor(v => v.Exposure = 1234);
             Ui.Do(() => Ui.Call(Ui.Get<Button>(m, "shoot_button"), "OnClick", EventArgs.Empty));
             Assert.Contains("release expose=1234", File.ReadAllText(log));
             Assert.Empty(Ui.Said());
@@ -258,7 +268,7 @@ public class MTVtoolTests : IDisposable
         {
             File.Delete(addin);
             File.Delete(log);
-            if (made) Directory.Delete(addins);
+            Directory.Delete(addins);
         }
     }
 

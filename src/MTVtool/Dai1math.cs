@@ -31,7 +31,7 @@ namespace MTVtool {
 			}
 			// When the addins folder is not under the startup folder, the last path segment is
 			// removed and bin\addins is used under the parent.
-			seed = seed.Substring(0, seed.LastIndexOf("\\"));
+			seed = seed.Substring(0, seed.LastIndexOf(Path.DirectorySeparatorChar));
 			return seed + "\\bin\\addins";
 		}
 

@@ -11,6 +11,8 @@ namespace MTVtool
 		[STAThread]
 		static void Main()
 		{
+			// A Windows program starts in its own folder; shutter.wav is opened relative to it.
+			Environment.CurrentDirectory = Application.StartupPath;
 			Application.Run(new main());
 		}
 	}

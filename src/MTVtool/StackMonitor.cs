@@ -362,7 +362,7 @@ namespace MTVtool
                 else if (savefiledia.FileName != "")
                 {
                     System.IO.FileInfo fInfo = new System.IO.FileInfo(savefiledia.FileName);
-                    string savepath = fInfo.Directory + "\\" + DateTime.Now.ToString("yyMMddHHmmss") + fInfo.Extension;
+                    string savepath = System.IO.Path.Combine(fInfo.DirectoryName, DateTime.Now.ToString("yyMMddHHmmss") + fInfo.Extension);
                     this.save_image(savepath);
                 }
                 else MessageBox.Show("画像ファイル保存先フォルダが未定です。");
