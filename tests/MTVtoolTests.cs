@@ -95,7 +95,7 @@ public class MTVtoolTests : IDisposable
         Assert.NotNull(Ui.Do(() => { Application.DoEvents(); return Ui.Get<PictureBox>(m, "histgram_box").Image; }));
         Assert.NotNull(Ui.Do(() => s.BackgroundImage));
 
-        Ui.Do(() => Ui.Call(Ui.Get<Button>(m, "monitor_button"), "OnClick", EventArgs.Empty));
+        Ui.Click(Ui.Get<Button>(m, "monitor_button"));
         Assert.True(Ui.Do(() => s.IsDisposed && !Ui.Get<System.Windows.Forms.Timer>(m, "frame_timer").Enabled));
     }
 
@@ -205,8 +205,8 @@ public class MTVtoolTests : IDisposable
         StackMonitor s = Monitor(v => v.Bright_Center = false);
         Load(s, Frame(40, 30, 90, new Point(10, 10)));
         Button monitor = Ui.Do(() => Ui.Get<Button>(m, "monitor_button"));
-        Ui.Do(() => Ui.Call(monitor, "OnClick", EventArgs.Empty));
-        Ui.Do(() => Ui.Call(monitor, "OnClick", EventArgs.Empty));
+        Ui.Click(monitor);
+        Ui.Click(monitor);
         s = Ui.Do(() => Ui.Get<StackMonitor>(m, "monitor"));
         Ui.Do(() => Ui.Call(s, "saveimageToolStripMenuItem_Click", s, EventArgs.Empty));
         Assert.Empty(Ui.Said());
@@ -247,7 +247,7 @@ public class MTVtoolTests : IDisposable
         Assert.False(Directory.Exists(addins));
         Monitor(v => v.Exposure = 1234);
         // with no addins folder under the program's folder, the one beside its parent is asked for
-        Ui.Do(() => Ui.Call(Ui.Get<Button>(m, "shoot_button"), "OnClick", EventArgs.Empty));
+        Ui.Click(Ui.Get<Button>(m, "shoot_button"));
         Assert.Equal(new[] { "対象ソフトに接続出来ません。" }, Ui.Said());
 
         Directory.CreateDirectory(addins);
@@ -255,12 +255,12 @@ public class MTVtoolTests : IDisposable
         File.WriteAllText(addin, "");
         try
         {
-            Ui.Do(() => Ui.Call(Ui.Get<Button>(m, "shoot_button"), "OnClick", EventArgs.Empty));
+            Ui.Click(Ui.Get<Button>(m, "shoot_button"));
             Assert.Contains("release expose=1234", File.ReadAllText(log));
             Assert.Empty(Ui.Said());
 
             m.setting.current.Addin = "missing.dll";
-            Ui.Do(() => Ui.Call(Ui.Get<Button>(m, "shoot_button"), "OnClick", EventArgs.Empty));
+            Ui.Click(Ui.Get<Button>(m, "shoot_button"));
             Assert.Equal(new[] { "対象ソフトに接続出来ません。" }, Ui.Said());
             Assert.Single(File.ReadAllLines(log));
         }

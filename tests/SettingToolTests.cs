@@ -63,11 +63,6 @@ public class SettingToolTests
         return Ui.Get<T>(f, name);
     }
 
-    static void Click(Control c)
-    {
-        Ui.Do(() => Ui.Call(c, "OnClick", EventArgs.Empty));
-    }
-
     static string State(Form f)
     {
         return Ui.Do(() => C<Label>(f, "label1").Text);
@@ -76,7 +71,7 @@ public class SettingToolTests
     /// <summary>CLOSE in the model form, then CONNECT again from TOP: the form reads the camera afresh.</summary>
     static Form Reconnect(TOP top, Form f, string entry)
     {
-        Click(C<Button>(f, "END_button"));
+        Ui.Click(C<Button>(f, "END_button"));
         Assert.True(Ui.Do(() => top.Visible && !f.Visible));
         return Connect(top, entry);
     }
@@ -192,7 +187,7 @@ public class SettingToolTests
             C<TrackBar>(f, "ALC_level").Value = 7;
             C<RadioButton>(f, "BLC_PEAK").Checked = true;
         });
-        Click(C<Button>(f, "SAVE_button"));
+        Ui.Click(C<Button>(f, "SAVE_button"));
         Ui.Do(() => C<ComboBox>(f, "SENSE_multiplier").SelectedIndex = 3);
         // switched off, the first change fails (FAILURE: the next is not sent), both stay pending, and
         // the camera goes off, losing its unsaved SENSE
@@ -201,7 +196,7 @@ public class SettingToolTests
         Ui.Do(() => C<TrackBar>(f, "BLC_level").Value = 2);
         Assert.Equal(new[] { WriteFailure }, Ui.Said());
         Cameras("COM12:63V5");
-        Click(C<Button>(f, "SAVE_button"));
+        Ui.Click(C<Button>(f, "SAVE_button"));
         Assert.Empty(Ui.Said());
         f = PowerCycle(top, f, "COM12:63V5");
         Assert.Equal(new[] { ReadFailure }, Ui.Said());
@@ -214,7 +209,7 @@ public class SettingToolTests
             Assert.Equal(0, C<ComboBox>(f, "SENSE_multiplier").SelectedIndex);
         });
 
-        Click(C<Button>(f, "PRESET_button"));
+        Ui.Click(C<Button>(f, "PRESET_button"));
         Ui.Do(() =>
         {
             Assert.Equal(4, C<TrackBar>(f, "ALC_level").Value);
@@ -234,7 +229,7 @@ public class SettingToolTests
             Ui.Call(C<Panel>(f, "BLC_area"), "OnValidated", EventArgs.Empty);
         });
         Cameras("COM12:63V5");
-        Click(C<Button>(f, "SAVE_button"));
+        Ui.Click(C<Button>(f, "SAVE_button"));
         f = PowerCycle(top, f, "COM12:63V5");
         Assert.True(Ui.Do(() => C<CheckBox>(f, "BLC_00").Checked));
         Assert.Equal(new[] { WriteFailure, ReadFailure }, Ui.Said());
@@ -259,10 +254,10 @@ public class SettingToolTests
         TOP top = Start("COM16:63V5");
         Form f = Connect(top, "COM16:63V5");
         Ui.Do(() => { C<ComboBox>(f, "COMsel").SelectedIndex = -1; C<ComboBox>(f, "COMsel").Text = "COM9"; });
-        Click(C<Button>(f, "CONNECT_button"));
+        Ui.Click(C<Button>(f, "CONNECT_button"));
         Assert.Equal("COM PORT", State(f));
         Assert.True(Ui.Do(() => C<Button>(f, "END_button").Enabled && C<TabControl>(f, "tabControl1").Enabled));
-        Click(C<Button>(f, "END_button"));
+        Ui.Click(C<Button>(f, "END_button"));
         Assert.True(Ui.Do(() => top.Visible && f.IsDisposed));
         Assert.Empty(Ui.Said());
         Ui.Do(() => top.Close());
@@ -276,10 +271,10 @@ public class SettingToolTests
         {
             Form f = Connect(top, entry);
             Assert.True(Ui.Do(() => f.Visible && !top.Visible));
-            Click(C<Button>(f, "END_button"));
+            Ui.Click(C<Button>(f, "END_button"));
             Assert.True(Ui.Do(() => top.Visible && f.IsDisposed));
         }
-        Click(Ui.Get<Button>(top, "END_button"));
+        Ui.Click(Ui.Get<Button>(top, "END_button"));
         Assert.True(Ui.Do(() => top.IsDisposed));
         Assert.Empty(Ui.Said());
     }
@@ -350,7 +345,7 @@ public class SettingToolTests
         Form f = Connect(top, "COM22:S85");
         Ui.Do(() => C<CheckBox>(f, "AGC").Checked = true);
         DateTime start = DateTime.Now;
-        Click(C<Button>(f, "SAVE_button"));
+        Ui.Click(C<Button>(f, "SAVE_button"));
         Assert.True(DateTime.Now - start >= TimeSpan.FromSeconds(6));
         Ui.Do(() => C<CheckBox>(f, "FLC").Checked = true);
         f = PowerCycle(top, f, "COM22:S85");

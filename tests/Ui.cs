@@ -66,6 +66,12 @@ static class Ui
         invoker.Invoke(a);
     }
 
+    /// <summary>Clicks the control on the UI thread.</summary>
+    public static void Click(Control c)
+    {
+        Do(() => Call(c, "OnClick", EventArgs.Empty));
+    }
+
     /// <summary>The messages shown since the last call.</summary>
     public static List<string> Said()
     {
