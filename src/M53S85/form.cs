@@ -127,9 +127,10 @@ namespace M53S85
                     {
                         byte[] buffer = pForm.recieve_response();
                         int len = buffer[0] == 2 ? 19 : 7;
+                        int cs = len == 19 ? 18 : 2;
                         bool good = len == 19 ? buffer[1] == command[0] && buffer[2] == command[1]
                                               : buffer[0] == (command[0] | 0x40) && buffer[1] == command[1];
-                        if (pForm.response_pointer >= len && good && buffer[len == 19 ? 18 : 2] == check_sum(buffer, len, len == 19 ? 18 : 2))
+                        if (pForm.response_pointer >= len && good && buffer[cs] == check_sum(buffer, len, cs))
                         {
                             pForm.COMport.Write(new byte[] { Commands.ACK }, 0, 1);
                             byte[] answer = new byte[len];
