@@ -116,12 +116,16 @@ namespace M53S85
                 byte b;
                 do
                 {
+                    pForm.answer = 0;
+                    pForm.comflag = RenveMex.TOP.ComFlag.answer;
                     pForm.COMport.Write(new byte[] { Commands.ENG }, 0, 1);
                     b = pForm.recieve_anser();
                     if (b == Commands.ACK) break;
                 } while (0 < ecount--);
                 if (b == Commands.ACK)
                 {
+                    pForm.answer = 0;
+                    pForm.comflag = RenveMex.TOP.ComFlag.answer;
                     pForm.COMport.Write(command, 0, command.Length);
                     if (pForm.recieve_anser() == Commands.ACK)
                     {

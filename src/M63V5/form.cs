@@ -218,10 +218,8 @@ namespace M63V5
         private byte recieve_anser()
         {
             int c = 10;
-            // answer and comflag are reset before waiting, so only bytes that arrive after this
-            // call count.
-            answer = 0;
-            comflag = ComFlag.answer;
+            // answer and comflag are reset by the caller before it writes, so only bytes that
+            // arrive after the write count, an answer that comes before this wait included.
             do
             {
                 Application.DoEvents();
@@ -346,8 +344,9 @@ namespace M63V5
             }
             COMsel.BackColor = NOWworking;
             // Clears bytes left over from an earlier exchange so that they cannot be read as this
-            // exchange's ACK or STX.
+            // exchange's ACK or STX, and the earlier reply, so that it cannot pass as this one's.
             pForm.COMport.DiscardInBuffer();
+            Array.Clear(response, 0, response.Length);
             byte[] buffer;
             try
             {
@@ -358,6 +357,8 @@ namespace M63V5
                 // Each attempt waits up to about 500 ms for an answer.
                 do
                 {
+                    answer = 0;
+                    comflag = ComFlag.answer;
                     pForm.COMport.Write(new Byte[] { RenveMex.TOP.ENQ }, 0, 1);
                     b = recieve_anser();
                     if (b == RenveMex.TOP.ACK) break;
@@ -365,6 +366,8 @@ namespace M63V5
                 if (b == RenveMex.TOP.ACK)
                 {
                     // コマンド送信
+                    answer = 0;
+                    comflag = ComFlag.answer;
                     pForm.COMport.Write(command, 0, command.Length);
                     // 応答待ち
                     b = recieve_anser();

@@ -89,6 +89,8 @@ namespace RenveMex
                     byte ans = 0;
                     do
                     {
+                        answer = 0;
+                        comflag = ComFlag.answer;
                         COMport.Write(new byte[] { ENQ }, 0, 1);
                         ans = recieve_anser();
                         if (ans == ACK)
@@ -322,10 +324,10 @@ namespace RenveMex
         internal byte recieve_anser()
         {
             // Polls up to 10 times at 50 ms, about half a second, pumping messages so that UI
-            // events keep being handled; returns 0 when no ACK or NAK came in time.
+            // events keep being handled; returns 0 when no ACK or NAK came in time. The caller
+            // resets answer and comflag before it writes, so an answer that comes before this
+            // wait is kept.
             int counter = 10;
-            answer = 0;
-            comflag = ComFlag.answer;
             do
             {
                 Application.DoEvents();
