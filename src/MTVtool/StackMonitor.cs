@@ -81,6 +81,11 @@ namespace MTVtool
         /// </summary>
         private static bool SBusing;//スタック画像アクセス中か
         /// <summary>
+        /// Held while stack() rebuilds SB and while save_image writes it out, so a pass that
+        /// starts after save_image's SBusing check waits for the file.
+        /// </summary>
+        private static object SBlock = new object();//スタック画像のロック
+        /// <summary>
         /// Sum of the centers of the frames now in the stack; the new frame is aligned to this sum
         /// divided by no_of_stacks.
         /// </summary>
@@ -271,7 +276,6 @@ namespace MTVtool
         {
             System.IO.FileInfo fInfo = new System.IO.FileInfo(path);
             String ex = fInfo.Extension.ToLower();
-            double aspect;
             Size size;
             try
             {
@@ -282,17 +286,20 @@ namespace MTVtool
                     System.Threading.Thread.Sleep(10);
                     Application.DoEvents();
                 }
-                switch (ex)
+                lock (SBlock)
                 {
-                    case ".png": SB.Save(path, ImageFormat.Png); break;
-                    case ".jpg": SB.Save(path, this.getEncoder(ImageFormat.Jpeg), this.getEncoderParams()); break;
-                    case ".tif": SB.Save(path, ImageFormat.Tiff); break;
-                    // FITS is written from the raw stack buffer rather than the stretched bitmap,
-                    // so it keeps the unclipped sums; the size comes from the shown background
-                    // image.
-                    case ".fts": size = get_size(out aspect); FITS.put_FTTS(path, stackmat, this.stack_buffer_channel, size.Height, size.Width); break;
-                    // Any extension not listed, the BMP filter included, is written as BMP.
-                    default: BMP24.Save(path, SB); break;
+                    switch (ex)
+                    {
+                        case ".png": SB.Save(path, ImageFormat.Png); break;
+                        case ".jpg": SB.Save(path, this.getEncoder(ImageFormat.Jpeg), this.getEncoderParams()); break;
+                        case ".tif": SB.Save(path, ImageFormat.Tiff); break;
+                        // FITS is written from the raw stack buffer rather than the stretched
+                        // bitmap, so it keeps the unclipped sums; the size is the buffer's own,
+                        // read under the lock the worker thread trims Frames with.
+                        case ".fts": lock (Frames) size = stack_buffer_size; FITS.put_FTTS(path, stackmat, this.stack_buffer_channel, size.Height, size.Width); break;
+                        // Any extension not listed, the BMP filter included, is written as BMP.
+                        default: BMP24.Save(path, SB); break;
+                    }
                 }
                 this.shutter_sound(false);
                 return true;
@@ -499,20 +506,25 @@ namespace MTVtool
         private void stack()
         {
             if (Frames.Count == 0) return;
-            // The loop below treats index 0 as the oldest frame to drop and the last index as the
-            // newest one to add.
-            Frames.Sort();
             Frame F;
-            while (Frames.Count > StackHeight)
+            // load_Image reads the list on the UI thread, so it is sorted and trimmed under its
+            // lock.
+            lock (Frames)
             {
-                F = Frames[0];
-                // A dropped frame is subtracted with the same center and reference point it was
-                // added with, so its pixels leave the sum exactly as they entered.
-                composite(F, false);
-                sub_point(F.center);
-                F.bitmap.Dispose();
-                Frames.RemoveAt(0);
-                no_of_stacks--;
+                // The loop below treats index 0 as the oldest frame to drop and the last index as
+                // the newest one to add.
+                Frames.Sort();
+                while (Frames.Count > StackHeight)
+                {
+                    F = Frames[0];
+                    // A dropped frame is subtracted with the same center and reference point it
+                    // was added with, so its pixels leave the sum exactly as they entered.
+                    composite(F, false);
+                    sub_point(F.center);
+                    F.bitmap.Dispose();
+                    Frames.RemoveAt(0);
+                    no_of_stacks--;
+                }
             }
             // The newest frame's reference is the mean center of frames already in the stack,
             // taken before its own center is added to the sum.
@@ -539,10 +551,13 @@ namespace MTVtool
             StackMonitor.SBusing = true;
             try
             {
-                make_Bitmap();
-                // The window shows a copy, so SB can be replaced on the next pass without touching
-                // the displayed image.
-                if (this.Visible) this.BackgroundImage = new Bitmap(SB);
+                lock (SBlock)
+                {
+                    make_Bitmap();
+                    // The window shows a copy, so SB can be replaced on the next pass without
+                    // touching the displayed image.
+                    if (this.Visible) this.BackgroundImage = new Bitmap(SB);
+                }
             }
             catch { }
             finally { StackMonitor.SBusing = false; }
@@ -676,14 +691,18 @@ namespace MTVtool
         public bool load_Image(Bitmap bm)
         {
             if (bm == null) return false;
-            if (Frames.Count > 0)
+            // The worker thread may be sorting or trimming the list; its lock is waited for.
+            lock (Frames)
             {
-                if (!Frames[0].bitmap.Size.Equals(bm.Size))
+                if (Frames.Count > 0)
                 {
-                    // A frame of a new size starts a fresh stack, so any running pass is stopped
-                    // and all frames and sums are dropped.
-                    if (Composite != null && Composite.IsAlive) Composite.Abort();
-                    clear_Frames();
+                    if (!Frames[0].bitmap.Size.Equals(bm.Size))
+                    {
+                        // A frame of a new size starts a fresh stack, so any running pass is
+                        // stopped and all frames and sums are dropped.
+                        if (Composite != null && Composite.IsAlive) Composite.Abort();
+                        clear_Frames();
+                    }
                 }
             }
             if (Frames.Count == 0)
