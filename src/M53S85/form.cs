@@ -118,7 +118,7 @@ namespace M53S85
                 {
                     pForm.answer = 0;
                     pForm.comflag = RenveMex.TOP.ComFlag.answer;
-                    pForm.COMport.Write(new byte[] { Commands.ENG }, 0, 1);
+                    pForm.COMport.Write(new byte[] { Commands.ENQ }, 0, 1);
                     b = pForm.recieve_anser();
                     if (b == Commands.ACK) break;
                 } while (0 < ecount--);

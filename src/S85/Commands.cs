@@ -8,7 +8,7 @@ namespace S85
 		/// <summary>
 		/// Single control bytes used to handshake with the camera.
 		/// </summary>
-		public const byte ENG	= 0x05;
+		public const byte ENQ	= 0x05;
 		public const byte ACK	= 0x06;
 		public const byte NAK	= 0x15;
 		
