@@ -15,7 +15,7 @@ namespace MTVtool
 		/// スタックバッファ (1画素3つ, 青・緑・赤の順) を BITPIX -64 の3次元 FITS にする。
 		/// 面は赤・緑・青の順、各面の最初の行は画像の一番下の行。
 		/// </summary>
-		public static void put_FTTS(string path, double[] data, int channels, int height, int width)
+		public static void put_FITS(string path, double[] data, int channels, int height, int width)
 		{
 			StringBuilder header = new StringBuilder();
 			header.Append(card("SIMPLE", "T"));

@@ -296,7 +296,7 @@ namespace MTVtool
                         // FITS is written from the raw stack buffer rather than the stretched
                         // bitmap, so it keeps the unclipped sums; the size is the buffer's own,
                         // read under the lock the worker thread trims Frames with.
-                        case ".fts": lock (Frames) size = stack_buffer_size; FITS.put_FTTS(path, stackmat, this.stack_buffer_channel, size.Height, size.Width); break;
+                        case ".fts": lock (Frames) size = stack_buffer_size; FITS.put_FITS(path, stackmat, this.stack_buffer_channel, size.Height, size.Width); break;
                         // Any extension not listed, the BMP filter included, is written as BMP.
                         default: BMP24.Save(path, SB); break;
                     }
