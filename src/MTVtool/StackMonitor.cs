@@ -52,9 +52,9 @@ namespace MTVtool
             }
         }
         public delegate void Histgram(Hist_data data);//ヒストグラム計算結果をデリゲートで返す
-        public delegate void Rrealtime_Stack(bool on);//リアルタイム合成のオンオフをデリゲートで返す
+        public delegate void Realtime_Stack(bool on);//リアルタイム合成のオンオフをデリゲートで返す
         public event Histgram histgram;
-        public event Rrealtime_Stack realtime_stack;//リアルタイム合成のオンオフのイベント
+        public event Realtime_Stack realtime_stack;//リアルタイム合成のオンオフのイベント
 
         private Form pForm;//親ウィンドウのハンドル
         private static Bitmap SB;//スタック画像

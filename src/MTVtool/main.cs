@@ -130,7 +130,7 @@ namespace MTVtool
 			monitor.Shutter_Sound = s.Shutter_Sound;
 			monitor.Compression = s.Compression;
 			monitor.histgram += new StackMonitor.Histgram(monitor_histgram);
-			monitor.realtime_stack += new StackMonitor.Rrealtime_Stack(monitor_realtime_stack);
+			monitor.realtime_stack += new StackMonitor.Realtime_Stack(monitor_realtime_stack);
 			monitor.Show(this);
 		}
 
