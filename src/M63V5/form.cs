@@ -18,10 +18,10 @@ namespace M63V5
         private const bool read_cmd = false;
 
         // command方向
-        private static byte STX = (byte)0x02;
-        private static byte ETX = (byte)0x03;
-        private static byte command_Write = (byte)0x21;
-        private static byte command_Read = (byte)0x31;
+        private static byte STX = 0x02;
+        private static byte ETX = 0x03;
+        private static byte command_Write = 0x21;
+        private static byte command_Read = 0x31;
 
         // response.answer
         private const byte response_OK = 0xa0;

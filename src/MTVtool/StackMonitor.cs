@@ -473,7 +473,7 @@ namespace MTVtool
                 float val;
                 float mtotal = 0;
                 PointF mpoint = new PointF(-1, -1);
-                byte* bmp = (byte*)(void*)(IntPtr)bmd.Scan0;
+                byte* bmp = (byte*)bmd.Scan0;
                 for (y = 0; y < bmd.Height; y++)
                 {
                     p = bmd.Stride * y;
@@ -597,7 +597,7 @@ namespace MTVtool
                 xr[0] = 1.0 - xr[1];
                 yr[1] = Math.Abs(dy - yl[0]);
                 yr[0] = 1.0 - yr[1];
-                byte* bmp = (byte*)(void*)(IntPtr)bmsc.Scan0;
+                byte* bmp = (byte*)bmsc.Scan0;
                 // Double-size buffer: each source pixel is written into a 2x2 block of the doubled
                 // image, whose row is stWidth values wide.
                 if (this.stackmat.Length == B.Width * B.Height * 3 * 4)
@@ -857,7 +857,7 @@ namespace MTVtool
             // 255/400 = 0.6375, so a channel value of 500 maps to 255.
             double rate = 255 / (((maxHistPos) - (minHistPos)) / 3.0);
             double min = (minHistPos) / 3.0;
-            byte* bmp = (byte*)(void*)(IntPtr)bmsc.Scan0;
+            byte* bmp = (byte*)bmsc.Scan0;
             if (sharpFlitter)//sharpfactorの値から、各ピクセルにかける係数を算出
             {
                 // Centre weight a and neighbour weight b add up to 1 over the 3x3 window (a + 8b =
