@@ -161,9 +161,9 @@ namespace MTVtool {
 			int p = (Stride * y) + (length * x);
 			// Inverting all three bytes makes the cursor visible on any background, and drawing it
 			// twice restores the pixel.
-			byte* b2 = b + p++; *b2 = (byte)(*b2 ^ 0xFF);
-			byte* b3 = b + p++; *b3 = (byte)(*b3 ^ 0xFF);
-			b[p] = (byte)(b[p] ^ 0xFF);
+			b[p++] ^= 0xFF;
+			b[p++] ^= 0xFF;
+			b[p] ^= 0xFF;
 		}
 		/// <summary>
 		/// 灰色

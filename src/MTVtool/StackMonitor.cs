@@ -620,8 +620,7 @@ namespace MTVtool
                                 for (m = 0; m < 2; m++)
                                 {
                                     sumratio = yr[i] * xr[m];
-                                    if (plus) sumratio *= 1;
-                                    else sumratio *= -1;
+                                    if (!plus) sumratio = -sumratio;
                                     // Zero weights are skipped; with a whole-pixel offset only one
                                     // of the four neighbours contributes.
                                     if (sumratio != 0)
@@ -659,8 +658,7 @@ namespace MTVtool
                                 for (m = 0; m < 2; m++)
                                 {
                                     sumratio = yr[i] * xr[m];
-                                    if (plus) sumratio *= 1;
-                                    else sumratio *= -1;
+                                    if (!plus) sumratio = -sumratio;
                                     if (sumratio != 0)
                                     {
                                         p3 = p2;
@@ -716,7 +714,7 @@ namespace MTVtool
             }
             // A frame arriving while a stacking pass is still running is refused and false is
             // returned, so frames are dropped instead of queued.
-            if ((Composite == null || !Composite.IsAlive) || Composite == null)
+            if (Composite == null || !Composite.IsAlive)
             {
                 PointF point = get_center(bm);
                 if (point.X >= 0 && point.Y >= 0)
