@@ -39,11 +39,11 @@ namespace M53S85
             string portnamenow = pForm.COMsel.SelectedItem.ToString().Split(':')[0];
             foreach (object item in pForm.COMsel.Items)
             {
-                string[] com_com = item.ToString().Split(':');
-                if (com_com[1] == "S85")
+                string[] port_model = item.ToString().Split(':');
+                if (port_model[1] == "S85")
                 {
-                    COMsel.Items.Add(com_com[0]);
-                    if (com_com[0] == portnamenow) COMsel.SelectedIndex = COMsel.Items.Count - 1;
+                    COMsel.Items.Add(port_model[0]);
+                    if (port_model[0] == portnamenow) COMsel.SelectedIndex = COMsel.Items.Count - 1;
                 }
             }
         }

@@ -82,20 +82,20 @@ namespace M63V5
             string portname = pForm.COMsel.SelectedItem.ToString();
             // Parent port list entries have the form "port:model". Only entries whose model part
             // is "63V5" are listed here.
-            string[] com_com = portname.Split(':');
-            string portnamenow = com_com[0];
+            string[] port_model = portname.Split(':');
+            string portnamenow = port_model[0];
             int num = pForm.COMsel.Items.Count;
             int j = 0;
             for (int i = 0; i < num; i++)
             {
                 portname = pForm.COMsel.Items[i].ToString();
-                com_com = portname.Split(':');
-                if (com_com[1] == "63V5")
+                port_model = portname.Split(':');
+                if (port_model[1] == "63V5")
                 {
-                    COMsel.Items.Add(com_com[0]);
+                    COMsel.Items.Add(port_model[0]);
                     // j is the index in this form's own list. It is used so that the port already
                     // chosen on the parent stays selected.
-                    if (com_com[0] == portnamenow) COMsel.SelectedIndex = j;
+                    if (port_model[0] == portnamenow) COMsel.SelectedIndex = j;
                     j++;
                 }
             }
@@ -306,7 +306,7 @@ namespace M63V5
             byte[] buffer;
             int i;
             ulong crc;
-            byte[] crc5;
+            byte[] crc_bytes;
             // The array starts zeroed, so a data part shorter than 14 bytes is padded with zeros
             // up to the ETX.
             buffer = new byte[HEAD + DATA + 3];
@@ -321,11 +321,11 @@ namespace M63V5
             // count HEAD + DATA (16).
             crc = crc16.get_crc16(buffer, 1, HEAD + DATA);
             // On a little-endian machine, BitConverter puts the lowest byte of the CRC at index 0.
-            crc5 = BitConverter.GetBytes(crc);
+            crc_bytes = BitConverter.GetBytes(crc);
             // The frame sends the CRC high byte first and the low byte second. The reply check in
             // settion uses the same order.
-            buffer[HEAD + DATA + 1] = crc5[1];
-            buffer[HEAD + DATA + 2] = crc5[0];
+            buffer[HEAD + DATA + 1] = crc_bytes[1];
+            buffer[HEAD + DATA + 2] = crc_bytes[0];
 
             return settion(buffer);
         }
@@ -379,8 +379,8 @@ namespace M63V5
                         buffer = recieve_response();
                         // CRCチェック
                         ulong crc = crc16.get_crc16(buffer, 1, 16);
-                        byte[] crc5 = BitConverter.GetBytes(crc);
-                        if (buffer[0] == STX && buffer[16] == ETX && buffer[17] == crc5[1] && buffer[18] == crc5[0])
+                        byte[] crc_bytes = BitConverter.GetBytes(crc);
+                        if (buffer[0] == STX && buffer[16] == ETX && buffer[17] == crc_bytes[1] && buffer[18] == crc_bytes[0])
                         {
                             // ACK tells the camera the reply was accepted. Any other path sends
                             // NAK instead.

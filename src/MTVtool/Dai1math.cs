@@ -24,15 +24,15 @@ namespace MTVtool {
 		/// </summary>
 		/// <returns></returns>
 		public static string addin_path() {
-			string seed = Application.StartupPath;
-			System.IO.DirectoryInfo MyDir = new DirectoryInfo(seed + "\\addins");
+			string path = Application.StartupPath;
+			System.IO.DirectoryInfo MyDir = new DirectoryInfo(path + "\\addins");
 			if (MyDir.Exists) {
-				return seed + "\\addins";
+				return path + "\\addins";
 			}
 			// When the addins folder is not under the startup folder, the last path segment is
 			// removed and bin\addins is used under the parent.
-			seed = seed.Substring(0, seed.LastIndexOf(Path.DirectorySeparatorChar));
-			return seed + "\\bin\\addins";
+			path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
+			return path + "\\bin\\addins";
 		}
 
 		//設定ファイル保存先を取得する実装

@@ -77,8 +77,8 @@ namespace RenveMex
             // busy, is swallowed and the scan moves on.
             for (int i = 1; i < 256; i++)
             {     // 各COMポートに対し....
-                string a = "COM" + i.ToString();
-                COMport.PortName = a;  // このポートを検索  
+                string portname = "COM" + i.ToString();
+                COMport.PortName = portname;  // このポートを検索  
                 progressBar.Value = i;
                 try
                 {
@@ -100,40 +100,40 @@ namespace RenveMex
                     } while (n-- > 0);
                     if (ans == ACK)
                     {
-                        string nammame = "";
+                        string entry = "";
                         // Each model test adds its entry first and selects it, because the model
                         // form opens the port named by the current selection; a failed test
                         // removes the entry again.
-                        if (nammame == "")
+                        if (entry == "")
                         {   // まだ登録されていないなら
-                            nammame = a + ":S85";
-                            COMsel.Items.Add(nammame);              // 受信成功したので、リストに入れる
+                            entry = portname + ":S85";
+                            COMsel.Items.Add(entry);              // 受信成功したので、リストに入れる
                             COMsel.SelectedIndex = COMsel.Items.Count - 1;
                             m53S85 = new M53S85.form(this);
                             m53S85.open();
                             if (m53S85.test_CAM() == false)
                             {
-                                COMsel.Items.Remove(nammame);
-                                nammame = "";
+                                COMsel.Items.Remove(entry);
+                                entry = "";
                             }
                             m53S85.Close();
                             m53S85.Dispose();
                             m53S85 = null;
                         }
-                        if (nammame == "")
+                        if (entry == "")
                         {   // まだ登録されていないなら
                             // Pause between the two model tests so the camera settles before the
                             // second probe.
                             System.Threading.Thread.Sleep(250);
-                            nammame = a + ":63V5";
-                            COMsel.Items.Add(nammame);              // 受信成功したので、リストに入れる
+                            entry = portname + ":63V5";
+                            COMsel.Items.Add(entry);              // 受信成功したので、リストに入れる
                             COMsel.SelectedIndex = COMsel.Items.Count - 1;
                             m63V5 = new M63V5.form(this);
                             m63V5.open();
                             if (m63V5.test_CAM() == false)
                             {
-                                COMsel.Items.Remove(nammame);
-                                nammame = "";
+                                COMsel.Items.Remove(entry);
+                                entry = "";
                             }
                             m63V5.Close();
                             m63V5.Dispose();
