@@ -812,7 +812,7 @@ namespace MTVtool
                 double value = stackmat[i] + stackmat[i + 1] + stackmat[i + 2];
                 int pos = (int)value;
                 if (pos < 0) pos = 0;
-                else if (pos >= 40000) pos = 40000 - 1;
+                else if (pos >= Hist.Length) pos = Hist.Length - 1;
                 Hist[pos]++;
                 if (Hist[pos] > maxHist) maxHist = Hist[pos];
             }

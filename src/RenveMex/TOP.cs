@@ -23,7 +23,7 @@ namespace RenveMex
         {
             idle, answer, response
         };
-        public ComFlag comflag = 0;
+        public ComFlag comflag = ComFlag.idle;
         public byte answer = 0;
         public Color CBC;
         public Color NOWworking = Color.DarkOrange;
@@ -292,15 +292,15 @@ namespace RenveMex
 
             switch (HEAD)
             {
-                case 128://0x80:
-                case 192://0xc0:
+                case 0x80:
+                case 0xc0:
                     if (LEN <= 1 || LEN == 5)
                     {
                         flag = true;
                     }
                     break;
-                case 160://0xa0:
-                case 224://0xe0:
+                case 0xa0:
+                case 0xe0:
                     if (LEN<=8)
                     {
                         flag = true;
